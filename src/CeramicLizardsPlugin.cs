@@ -31,6 +31,7 @@ namespace ceramiclizards
         {
 
             On.Lizard.Violence += hookcreature;
+            On.RainWorld.OnModsInit += RWOnModsInit;
         }
         private void hookcreature(On.Lizard.orig_Violence orig, Lizard self, BodyChunk source, Vector2? directionAndMomentum, BodyChunk hitChunk, PhysicalObject.Appendage.Pos hitAppendage, Creature.DamageType type, float damage, float stunBonus)
         {
