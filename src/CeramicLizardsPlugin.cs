@@ -23,9 +23,8 @@ namespace ceramiclizards
             if (isInit)
                 return;
             isInit = true;
-            {
-                testsound = new SoundID("CeramicSound", true);
-            }        }
+            testsound = new SoundID("CeramicSound", true);
+        }
 
         public void OnEnable()
         {
