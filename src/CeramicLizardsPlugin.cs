@@ -37,20 +37,16 @@ namespace ceramiclizards
 
             // Every other lizard type takes the unchanged original hit.
             if (self != null && self.Template.type == MoreSlugcats.MoreSlugcatsEnums.CreatureTemplateType.SpitLizard)
-
             {
-                {
-                    // Die runs before the original Violence, so any hit kills a SpitLizard at once
-                    // whatever the damage.
-                    self.Die();
-                    self.room.PlaySound(testsound, self.mainBodyChunk);
+                // Die runs before the original Violence, so any hit kills a SpitLizard at once
+                // whatever the damage.
+                self.Die();
+                self.room.PlaySound(testsound, self.mainBodyChunk);
 
-                    // Vector2? multiplication lifts over null: a hit with no direction stays null,
-                    // otherwise the push is scaled 1000 times, so a (0.5, 1) push becomes (500,
-                    // 1000).
-                    orig(self, source, directionAndMomentum * 1000, hitChunk, hitAppendage, type, damage, stunBonus);
-
-                }
+                // Vector2? multiplication lifts over null: a hit with no direction stays null,
+                // otherwise the push is scaled 1000 times, so a (0.5, 1) push becomes (500,
+                // 1000).
+                orig(self, source, directionAndMomentum * 1000, hitChunk, hitAppendage, type, damage, stunBonus);
             }
 
             else orig(self, source, directionAndMomentum, hitChunk, hitAppendage, type, damage, stunBonus);
